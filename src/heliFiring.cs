@@ -50,7 +50,24 @@ public class heliFiring : MonoBehaviour {
         {
             IsAttacking = false;
         }
-        
+        if (shake_intensity > 0)
+        {
+            transform.position = originPosition + Random.insideUnitSphere * shake_intensity;
+            shake_intensity -= shake_decay;
+            if (shake_intensity <= 0)
+            {
+                transform.position = originPosition;
+                transform.rotation = originRotation;
+            }
+        }
+    }
+
+    private void Shake()
+    {
+        originPosition = transform.position;
+        originRotation = transform.rotation;
+        shake_intensity = 0.3f;
+        shake_decay = 0.002f;
     }
 
  	public void Attacking ()

@@ -1,0 +1,11 @@
+// Stand-in for the Unity Ads service: contacts nothing.
+namespace UnityEngine.Advertisements;
+
+public static class Advertisement
+{
+    static bool initialized;
+
+    public static void Initialize(string gameId, bool testMode) => initialized = true;
+    public static bool isReady() => initialized;
+    public static void Show() => System.Console.WriteLine("Ad shown");
+}
