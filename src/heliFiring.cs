@@ -4,7 +4,6 @@ public class heliFiring : MonoBehaviour {
 
     /// <summary>
     /// Input Object Information : Reference 
-    /// Input Object Information : Reference 
     /// </summary>
     public Transform Player;
     public Transform enemy;
