@@ -92,7 +92,7 @@ public class heliFiring : MonoBehaviour {
                     return;
                 }
                 nextFire = Time.time + fireRate;
-                GameObject bulletInstance = (GameObject)Instantiate(Bullet, SpawnPoint.position, SpawnPoint.rotation);
+                GameObject bulletInstance = Instantiate(Bullet, SpawnPoint.position, SpawnPoint.rotation);
                 print("tag of object ??" + bulletInstance.gameObject.tag);
                 bulletInstance.transform.forward = SpawnPoint.forward * 5000;
             }
